@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -38,8 +39,7 @@ namespace _24uploader
 
         public static string getLanguageString()
         {
-            string dir = Path.GetDirectoryName(typeof(INIReader).Assembly.Location);
-            return Path.Combine(dir, "lang", language + ".ini");
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lang", language + ".ini");
         }
 
         public string searchKey(string key)

@@ -1,0 +1,68 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Drives the program's forms: reads their private controls and pumps the message loop.
+/// </summary>
+static class Ui
+{
+    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+    public static T Get<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, Any).GetValue(o);
+    }
+
+    public static object Call(object o, string name, params object[] args)
+    {
+        return o.GetType().GetMethod(name, Any).Invoke(o, args);
+    }
+
+    /// <summary>Installs the Windows Forms context, so background workers report to this thread.</summary>
+    public static void Start()
+    {
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+    }
+
+    public static void Until(Func<bool> done, int ms = 20000)
+    {
+        Stopwatch sw = Stopwatch.StartNew();
+        while (!done())
+        {
+            if (sw.ElapsedMilliseconds > ms)
+            {
+                throw new TimeoutException();
+            }
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    public static string TempDir(string name)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "24uploader-tests", name);
+        if (Directory.Exists(dir))
+        {
+            Directory.Delete(dir, true);
+        }
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    public static string Image(string path, int width, int height)
+    {
+        using (Bitmap bmp = new Bitmap(width, height))
+        {
+            bmp.Save(path, path.EndsWith(".png") ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Jpeg);
+        }
+        return path;
+    }
+}
