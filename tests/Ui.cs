@@ -2,9 +2,11 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using _24uploader;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -44,6 +46,36 @@ static class Ui
             Application.DoEvents();
             Thread.Sleep(10);
         }
+    }
+
+    /// <summary>Opens a login window and logs in with these texts typed.</summary>
+    public static Form1 LogIn(string cn, string password)
+    {
+        Start();
+        Form1 form = new Form1();
+        form.Show();
+        Get<TextBox>(form, "cn_input").Text = cn;
+        Get<TextBox>(form, "pw_input").Text = password;
+        Get<Button>(form, "bLogin").PerformClick();
+        return form;
+    }
+
+    public static T Open<T>() where T : Form
+    {
+        T form = null;
+        Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+        return form;
+    }
+
+    /// <summary>Closes every window, the last opened first.</summary>
+    public static void CloseAll()
+    {
+        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+        {
+            form.Close();
+            form.Dispose();
+        }
+        Application.DoEvents();
     }
 
     public static string TempDir(string name)
