@@ -25,7 +25,7 @@ static class Ui
 
     public static object Call(object o, string name, params object[] args)
     {
-        return o.GetType().GetMethod(name, Any).Invoke(o, args);
+        return o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
     }
 
     /// <summary>Installs the Windows Forms context, so background workers report to this thread.</summary>
@@ -65,6 +65,26 @@ static class Ui
         T form = null;
         Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
         return form;
+    }
+
+    /// <summary>Answers the next message box with this result; the function gives its caption once answered.</summary>
+    public static Func<string> Answer(DialogResult result)
+    {
+        string caption = null;
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 100;
+        timer.Tick += (s, e) =>
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            if (box != null)
+            {
+                timer.Dispose();
+                caption = box.Text;
+                box.DialogResult = result;
+            }
+        };
+        timer.Start();
+        return () => caption;
     }
 
     /// <summary>Closes every window, the last opened first.</summary>

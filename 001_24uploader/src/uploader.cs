@@ -358,6 +358,7 @@ namespace _24uploader
         {
             // ze jde do prace
             secondStepRemoters(false);
+            changeImageResolution = false;
             infoText.Visible = false;
 
             if (cbChoice.SelectedIndex >= 0)
@@ -506,6 +507,7 @@ namespace _24uploader
                     if (dialogResult == DialogResult.Yes)
                     {
                         cbChoice.SelectedIndex = resMI.index;
+                        collresolution = client.choiceRes((choiceItem)cbChoice.SelectedItem);
                     }
                 }
             }
@@ -577,8 +579,6 @@ namespace _24uploader
                 {
                     document ndoc = this.stock.First();
                     FTPSend(ndoc);
-                    this.stock.Remove(ndoc);
-                    this.myDb.remove(doc._path());
                 }
                 else
                 {
