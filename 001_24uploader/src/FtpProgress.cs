@@ -56,18 +56,16 @@ namespace _24uploader
                     }
                 }
                 request.GetResponse().Close();
+                e.Result = settings;
             }
             catch (WebException)
             {
                 e.Cancel = true;
-                return;
             }
             catch (IOException)
             {
                 e.Cancel = true;
-                return;
             }
-            e.Result = settings;
         }
     }
 }
