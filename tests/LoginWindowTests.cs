@@ -140,12 +140,20 @@ public class LoginWindowTests : IDisposable
         Ui.Get<Button>(question, "bSend").PerformClick();
         Assert.Equal("Nejprve položte dotaz", Ui.Get<ToolStripStatusLabel>(question, "lProces").Text);
 
-        Ui.Get<TextBox>(question, "tDotaz").Text = "Kdy bude hotovo?";
+        Ui.Get<TextBox>(question, "tDotaz").Text = "Kdy bude hotovo? 10x15 & 9x13 = 2 #3";
         Ui.Get<Button>(question, "bSend").PerformClick();
         Ui.Until(() => question.IsDisposed);
         string[] log = Shop.Log("questions.log");
         Assert.Single(log);
-        Assert.Contains("\"cn\": \"1001\", \"q\": \"Kdy bude hotovo?\"", log[0]);
+        Assert.Contains("\"cn\": \"1001\", \"q\": \"Kdy bude hotovo? 10x15 & 9x13 = 2 #3\", \"machine\": \"", log[0]);
+
+        Shop.Stop();
+        Ui.Get<ToolStripMenuItem>(Ui.Open<uploader>(), "položitDotazToolStripMenuItem").PerformClick();
+        question = Ui.Open<dotaz>();
+        Ui.Get<TextBox>(question, "tDotaz").Text = "Kdy bude hotovo?";
+        Ui.Get<Button>(question, "bSend").PerformClick();
+        Ui.Until(() => Ui.Get<ToolStripStatusLabel>(question, "lProces").Text == "Dotaz se nepodařilo odeslat");
+        Assert.False(question.IsDisposed);
     }
 
     static Color Pixel(Image img)

@@ -89,15 +89,34 @@ public class UploaderWindowTests : IDisposable
         string big = Ui.Image(Path.Combine(dir, "Léto.jpg"), 3000, 2000);
         string doc = Path.Combine(dir, "list.pdf");
         File.WriteAllText(doc, "%PDF-1.4");
-        Drop(up, big, doc);
+        string marked = Ui.Image(Path.Combine(dir, "a & b #1.jpg"), 40, 20);
+        Drop(up, big, doc, marked);
 
         Ui.Get<Button>(up, "bUpload").PerformClick();
-        Ui.Until(() => Shop.Log("uploads.log").Length == 2);
+        Ui.Until(() => Shop.Log("uploads.log").Length == 3);
         Assert.Empty(Queue(up).Items);
         Assert.True(new db().isEmpty);
         Assert.Equal(File.ReadAllBytes(big), File.ReadAllBytes(Shop.Ftp("u1001", "Leto.jpg")));
         Assert.Equal(File.ReadAllBytes(doc), File.ReadAllBytes(Shop.Ftp("u1001", "list.pdf")));
         Assert.Contains("\"file\": \"Leto.jpg\", \"origFilename\": \"Léto.jpg\", \"product\": null", Shop.Log("uploads.log")[0]);
+        Assert.True(File.Exists(Shop.Ftp("u1001", "a & b #1.jpg")));
+        Assert.Contains("\"file\": \"a & b #1.jpg\", \"origFilename\": \"a & b #1.jpg\"", Shop.Log("uploads.log")[2]);
+    }
+
+    [Fact]
+    public void RefusedOrUnansweredUploadReportIsShown()
+    {
+        Shop.Start();
+        Form1 form = Ui.LogIn("1001", "heslo1");
+        Ui.Open<uploader>();
+        foreach (string shop in new[] { "refuses", "down" })
+        {
+            Func<string> caption = Ui.Answer(DialogResult.OK);
+            form.sendFile("never-sent.jpg");
+            Ui.Until(() => caption() != null);
+            Assert.Equal("Chyba při odesílání", caption());
+            Shop.Stop();
+        }
     }
 
     [Fact]

@@ -104,7 +104,7 @@ namespace _24uploader
 
             hs.Host = Properties.Resources.serverUrl;
             hs.TargetFolder = "tools/uploaderSend";
-            hs.RequestFile = "?cn=" + client.cn + "&pw=" + client.pw + "&ftp=" + client.ftp_pass + "&origFilename=" + doc + "&filename=" + functions.removeDiacritics(doc) + "&pid=" + client.pid;
+            hs.RequestFile = "?cn=" + client.cn + "&pw=" + client.pw + "&ftp=" + client.ftp_pass + "&origFilename=" + Uri.EscapeDataString(doc) + "&filename=" + Uri.EscapeDataString(functions.removeDiacritics(doc)) + "&pid=" + client.pid;
             
             httpConnect.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(sendFileComplete);
             httpConnect.RunWorkerAsync(hs);
@@ -116,7 +116,7 @@ namespace _24uploader
 
             hs.Host = Properties.Resources.serverUrl;
             hs.TargetFolder = "tools/uploaderSend";
-            hs.RequestFile = "?cn=" + client.cn + "&pw=" + client.pw + "&ftp=" + client.ftp_pass + "&origFilename=" + doc + "&filename=" + functions.removeDiacritics(doc) + "&pid=" + client.pid + "&pUrl=" + produkt.url;
+            hs.RequestFile = "?cn=" + client.cn + "&pw=" + client.pw + "&ftp=" + client.ftp_pass + "&origFilename=" + Uri.EscapeDataString(doc) + "&filename=" + Uri.EscapeDataString(functions.removeDiacritics(doc)) + "&pid=" + client.pid + "&pUrl=" + produkt.url;
 
             httpConnect.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(sendFileComplete);
             httpConnect.RunWorkerAsync(hs);
@@ -172,7 +172,11 @@ namespace _24uploader
         }
         private void sendFileComplete(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            string result = e.Result.ToString();            
+            string result = (e.Error != null || e.Cancelled) ? langStrings.searchKey("logError") : e.Result.ToString();
+            if (result != "OK")
+            {
+                MessageBox.Show(result, langStrings.searchKey("sendingError"));
+            }
         }
         private void Form1_Load(object sender, EventArgs e)
         {

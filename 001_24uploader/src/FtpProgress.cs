@@ -33,7 +33,7 @@ namespace _24uploader
             FtpSettings settings = (FtpSettings)e.Argument;
             byte[] data = File.ReadAllBytes(settings.SourceFile);
             string name = functions.removeDiacritics(Path.GetFileName(settings.SourceFile));
-            string target = (settings.TargetFolder.Trim('/') + "/" + name).TrimStart('/');
+            string target = (settings.TargetFolder.Trim('/') + "/" + Uri.EscapeDataString(name)).TrimStart('/');
 
             ReportProgress(0, "ftp://" + settings.Host);
             try

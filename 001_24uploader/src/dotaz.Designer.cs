@@ -152,7 +152,7 @@ namespace _24uploader
 
                 hs.Host = Properties.Resources.serverUrl;
                 hs.TargetFolder = "public/software/24uploader";
-                hs.RequestFile = "dotaz.php?cn=" + client.cn + "&q=" + Uri.EscapeUriString(tDotaz.Text) + "&machine=" + Uri.EscapeUriString(sysinfo.ToString());
+                hs.RequestFile = "dotaz.php?cn=" + client.cn + "&q=" + Uri.EscapeDataString(tDotaz.Text) + "&machine=" + Uri.EscapeUriString(sysinfo.ToString());
 
                 httpConnect.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(sendQComplete);
                 httpConnect.RunWorkerAsync(hs);
@@ -168,6 +168,11 @@ namespace _24uploader
 
         private void sendQComplete(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                lProces.Text = "Dotaz se nepodařilo odeslat";
+                return;
+            }
             lProces.Text = "Odesláno";
             Close();
         }
