@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Threading;
 using iResize;
@@ -14,6 +15,9 @@ public class ResizeTests
         string big = Ui.Image(Path.Combine(dir, "big.jpg"), 3000, 2000);
         string small = Ui.Image(Path.Combine(dir, "small.png"), 800, 600);
         string gif = Ui.Image(Path.Combine(dir, "other.gif"), 3000, 2000);
+        string square = Ui.Image(Path.Combine(dir, "square.png"), 2000, 2000);
+        string broken = Path.Combine(dir, "broken.jpg");
+        File.WriteAllText(broken, "not an image");
 
         resize rsz = new resize(1800, 1200);
         rsz.appName = "iResizeTest";
@@ -23,24 +27,30 @@ public class ResizeTests
         ManualResetEvent done = new ManualResetEvent(false);
         rsz.progress += (s, rp) => steps.Add(rp);
         rsz.done += (s, rp) => { end = rp; done.Set(); };
-        foreach (string f in new[] { big, small, gif })
+        foreach (string f in new[] { big, small, gif, square, broken })
         {
             rsz.addFile(f);
         }
         rsz.run();
 
         Assert.True(done.WaitOne(20000));
-        Assert.Equal(3, steps.Count);
-        Assert.Equal(100f, steps[2].percentsDone);
-        Assert.Equal(3, end.doneCount);
-        Assert.Equal(2, end.skippedCount);
+        Assert.Equal(5, steps.Count);
+        Assert.Equal(100f, steps[4].percentsDone);
+        Assert.Equal(5, end.doneCount);
+        Assert.Equal(3, end.skippedCount);
         Assert.Equal(Path.Combine(Path.GetTempPath(), "iResizeTest", "big.jpg"), steps[0].fileDone);
         using (Image img = Image.FromFile(steps[0].fileDone))
         {
             Assert.Equal(new Size(1800, 1200), img.Size);
+            Assert.Equal(ImageFormat.Jpeg, img.RawFormat);
         }
         Assert.Equal(small, steps[1].fileDone);
         Assert.Equal(gif, steps[2].fileDone);
+        using (Image img = Image.FromFile(steps[3].fileDone))
+        {
+            Assert.Equal(new Size(1800, 1800), img.Size);
+        }
+        Assert.Equal(broken, steps[4].fileDone);
     }
 
     [Fact]

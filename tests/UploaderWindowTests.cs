@@ -151,6 +151,25 @@ public class UploaderWindowTests : IDisposable
     }
 
     [Fact]
+    public void OrderResizesASquareImageAndSendsAnUnreadableOneUnchanged()
+    {
+        uploader up = LogIn();
+        string square = Ui.Image(Path.Combine(dir, "square.jpg"), 3000, 3000);
+        string broken = Path.Combine(dir, "broken.jpg");
+        File.WriteAllText(broken, "not an image");
+        Drop(up, square, broken);
+        Ui.Get<ComboBox>(up, "cbChoice").SelectedIndex = 1;
+
+        Ui.Get<Button>(up, "bOrder").PerformClick();
+        Ui.Until(() => Shop.Log("uploads.log").Length == 2);
+        using (Image sent = Image.FromFile(Shop.Ftp("u1001", "square.jpg")))
+        {
+            Assert.Equal(new Size(1500, 1500), sent.Size);
+        }
+        Assert.Equal(File.ReadAllBytes(broken), File.ReadAllBytes(Shop.Ftp("u1001", "broken.jpg")));
+    }
+
+    [Fact]
     public void RefusedTransferKeepsTheQueueAndOffersStepTwoAgain()
     {
         uploader up = LogIn("--no-ftp");

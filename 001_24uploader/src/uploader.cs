@@ -489,10 +489,11 @@ namespace _24uploader
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            List<float> coll = (List<float>)e.Result;
+            // An image that can't be read leaves no sizes to compare, and the chosen product stays.
+            List<float> coll = (e.Error == null) ? (List<float>)e.Result : new List<float>();
             choiceItem choice = (choiceItem)cbChoice.SelectedItem;
             resolution collresolution = client.choiceRes(choice);
-            float imgResDiv = coll.Average();
+            float imgResDiv = (coll.Count > 0) ? coll.Average() : collresolution.div;
             if (collresolution.div != imgResDiv)
             {
                 List<resolutionMenuItem> list = client.groupResolution(choice.group);

@@ -117,7 +117,17 @@ namespace iResize
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            resizeProgress rpp = (resizeProgress) e.Result;
+            resizeProgress rpp;
+            if (e.Error != null)
+            {
+                // A file that can't be read is skipped and reports its own path as fileDone.
+                this.filesSkippedCount++;
+                rpp = new resizeProgress() { fileOriginal = this.files[0], fileDone = this.files[0] };
+            }
+            else
+            {
+                rpp = (resizeProgress) e.Result;
+            }
             // The worker always reads files[0], so the head is removed only here, after its result
             // has been taken.
             this.files.RemoveAt(0);
@@ -161,9 +171,10 @@ namespace iResize
                 }
                 else
                 {
-                    // Images already within the limit, and square images, are left untouched.
+                    // Images already within the limit are left untouched.
                     this.filesSkippedCount++;
                 }
+                imgOriginal.Dispose();
             }
             else
             {
@@ -197,7 +208,8 @@ namespace iResize
             graphics.DrawImage(img, 0, 0, newSize[0], newSize[1]);
             graphics.Dispose();
 
-            newImg.Save(Path.Combine(path, imgsName));
+            newImg.Save(Path.Combine(path, imgsName), img.RawFormat);
+            newImg.Dispose();
 
             return Path.Combine(path, imgsName);
         }

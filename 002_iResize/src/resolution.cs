@@ -91,7 +91,7 @@ namespace iResize
         }
 
         /// <summary>
-        /// Equal sides return false, so square images never qualify.
+        /// True when the longer side, or either side of a square image, exceeds sizeMax.
         /// </summary>
         public bool IsOptimalizable(int x, int y)
         {
@@ -99,7 +99,7 @@ namespace iResize
             {
                 return true;
             }
-            if (y > x && y > this.sizeMax)
+            if (y >= x && y > this.sizeMax)
             {
                 return true;
             }
