@@ -95,7 +95,7 @@ namespace _24uploader
         {
             get
             {
-                return (float)doneCount / (float)totalCount * 100.0f;
+                return (float)doneCount / totalCount * 100.0f;
             }
         }
     }

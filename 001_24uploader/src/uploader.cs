@@ -441,9 +441,7 @@ namespace _24uploader
             if (resizedDocs.ContainsKey(rp.fileOriginal))
             {
                 int index = resizedDocs[rp.fileOriginal];
-                document resizedDoc = stock[index];
-                resizedDoc.tempPath = rp.fileDone;
-                stock[index] = resizedDoc;
+                stock[index].tempPath = rp.fileDone;
                 resizedDocs.Remove(rp.fileOriginal);
             }
 
@@ -468,13 +466,12 @@ namespace _24uploader
                     {
 
                         resolution imageRes = new resolution(img.Width, img.Height);
-                        img.Dispose();
                         if (imageRes.hasLimit())
                         {
                             imgRes.Add(imageRes.div);
                         }
                         progressData.doneCount = ++i;
-                        String bwState = (String) (String.Format(langStrings.searchKey("optimalization") + " ({0}/{1})", progressData.doneCount, progressData.totalCount));
+                        String bwState = String.Format(langStrings.searchKey("optimalization") + " ({0}/{1})", progressData.doneCount, progressData.totalCount);
                         worker.ReportProgress(System.Convert.ToInt32(progressData.progress), bwState);
                     }
                 }
@@ -771,7 +768,7 @@ namespace _24uploader
         }
 
 	private INIReader setLangStrings ( INIReader langStrings )
-	{;
+	{
 		this.l_nahravam2.Text = langStrings.searchKey("loading");
 		this.l_stav2.Text     = langStrings.searchKey("state");
 		this.l_souboru2.Text  = langStrings.searchKey("files");

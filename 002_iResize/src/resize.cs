@@ -134,7 +134,7 @@ namespace iResize
             // Skipped files are counted here too, so doneCount ends equal to totalCount.
             this.filesDoneCount++;
 
-            if (this.showProgress == true)
+            if (this.showProgress)
             {
                 resizeProgress rp = new resizeProgress()
                 {
@@ -153,7 +153,7 @@ namespace iResize
 
         void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            FileInfo fInfo = new System.IO.FileInfo(this.files[0]);
+            FileInfo fInfo = new FileInfo(this.files[0]);
             // Skipped files report their own path as fileDone.
             string outputFile = fInfo.FullName;
 
@@ -234,7 +234,7 @@ namespace iResize
             {
                 // Float division, so 3 of 12 gives 25, and a zero total gives NaN rather than an
                 // exception.
-                return (float) doneCount / (float) totalCount * 100.0f;
+                return (float) doneCount / totalCount * 100.0f;
             }
 
         }

@@ -56,7 +56,7 @@ namespace iResize
                     this.sizeMin = dimA;
                 }
 
-                this.div = (float)(this.sizeMin) / (float)(this.sizeMax);
+                this.div = (float)this.sizeMin / this.sizeMax;
         }
 
         public bool hasLimit()
@@ -77,13 +77,13 @@ namespace iResize
             int[] sizes = new int[2];
             if (x > y)
             {
-                float xDiv = (float)x / (float)this.sizeMax;
+                float xDiv = (float)x / this.sizeMax;
                 sizes[0] = this.sizeMax;
                 sizes[1] = Convert.ToInt32(y / xDiv);
             }
             else
             {
-                float yDiv = (float)y / (float)this.sizeMax;
+                float yDiv = (float)y / this.sizeMax;
                 sizes[0] = Convert.ToInt32(x / yDiv);
                 sizes[1] = this.sizeMax;
             }
@@ -110,9 +110,9 @@ namespace iResize
         {
             if (this.group != null)
             {
-               return this.sizeMax + "x" + this.sizeMin + ":" + this.group + "";
+               return this.sizeMax + "x" + this.sizeMin + ":" + this.group;
             }
-            return this.sizeMax + "x" + this.sizeMin + "";
+            return this.sizeMax + "x" + this.sizeMin;
         }
     }
 }
