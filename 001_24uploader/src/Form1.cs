@@ -32,7 +32,7 @@ namespace _24uploader
         }        
         private void bLogin_Click(object sender, EventArgs e)
         {
-            bool lock1 = false, lock2 = false;            
+            bool cnGiven = false, pwGiven = false;            
                         
             Utility.ModifyRegistry.ModifyRegistry myRegistry = new Utility.ModifyRegistry.ModifyRegistry();            
             string pass_check = myRegistry.Read("pass");
@@ -41,16 +41,16 @@ namespace _24uploader
             else
             {
                 cn_input.BackColor = Color.White;
-                lock1 = true;
+                cnGiven = true;
             }
             if (pw_input.Text == "" && pass_check == null) pw_input.BackColor = Color.LightPink;
             else
             {
                 pw_input.BackColor = Color.White;
-                lock2 = true;
+                pwGiven = true;
             }
-                if (lock1)
-                    if (lock2)
+                if (cnGiven)
+                    if (pwGiven)
                     {                                                
                         l_progressStatus.Text = langStrings.searchKey("loginProcess");
                         l_progressStatus.Visible = true;

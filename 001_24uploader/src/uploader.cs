@@ -127,7 +127,7 @@ namespace _24uploader
             this.Icon = Resources.ico24cz;
 
             // schovejme druhy krok
-            secondStepRemoters(false);
+            setSecondStepVisible(false);
 
             cn_label.Text = client.cn;
 
@@ -156,7 +156,7 @@ namespace _24uploader
                         // odkryjeme druhy krok
                         if (!bUpload.Visible)
                         {
-                            this.secondStepRemoters(true);
+                            this.setSecondStepVisible(true);
                         }
                     }
                 }
@@ -275,7 +275,7 @@ namespace _24uploader
                 // odkryjeme druhy krok
                 if (!bUpload.Visible)
                 {
-                    this.secondStepRemoters(true);
+                    this.setSecondStepVisible(true);
                 }
             }
         }
@@ -342,7 +342,7 @@ namespace _24uploader
                     // odkryjeme druhy krok
                     if (!bUpload.Visible)
                     {
-                        this.secondStepRemoters(true);
+                        this.setSecondStepVisible(true);
                     }
                 }
             }
@@ -357,7 +357,7 @@ namespace _24uploader
         private void bOrder_Click(object sender, EventArgs e)
         {
             // ze jde do prace
-            secondStepRemoters(false);
+            setSecondStepVisible(false);
             changeImageResolution = false;
             infoText.Visible = false;
 
@@ -489,9 +489,9 @@ namespace _24uploader
             // An image that can't be read leaves no sizes to compare, and the chosen product stays.
             List<float> coll = (e.Error == null) ? (List<float>)e.Result : new List<float>();
             choiceItem choice = (choiceItem)cbChoice.SelectedItem;
-            resolution collresolution = client.choiceRes(choice);
-            float imgResDiv = (coll.Count > 0) ? coll.Average() : collresolution.div;
-            if (collresolution.div != imgResDiv)
+            resolution choiceResolution = client.choiceRes(choice);
+            float imgResDiv = (coll.Count > 0) ? coll.Average() : choiceResolution.div;
+            if (choiceResolution.div != imgResDiv)
             {
                 List<resolutionMenuItem> list = client.groupResolution(choice.group);
                 resolutionMenuItem resMI = list.Find(delegate(resolutionMenuItem d) { return d.div == imgResDiv; });
@@ -505,15 +505,15 @@ namespace _24uploader
                     if (dialogResult == DialogResult.Yes)
                     {
                         cbChoice.SelectedIndex = resMI.index;
-                        collresolution = client.choiceRes((choiceItem)cbChoice.SelectedItem);
+                        choiceResolution = client.choiceRes((choiceItem)cbChoice.SelectedItem);
                     }
                 }
             }
 
-            if (collresolution.hasLimit())
+            if (choiceResolution.hasLimit())
             {
-                sizeMax = collresolution.sizeMax;
-                sizeMin = collresolution.sizeMin;
+                sizeMax = choiceResolution.sizeMax;
+                sizeMin = choiceResolution.sizeMin;
                 changeImageResolution = true;
             }
             run();
@@ -548,7 +548,7 @@ namespace _24uploader
                 uploaderLabel.Visible = true;
                 actionPanel.Visible = false;
                 // odkryjeme druhy krok
-                this.secondStepRemoters(true);
+                this.setSecondStepVisible(true);
             }
             else
             {
@@ -634,7 +634,7 @@ namespace _24uploader
                 actionText.Text = langStrings.searchKey("fileSending") + " " + doc._name();
             }
 
-            FtpProgress frm = new FtpProgress();
+            FtpProgress ftpProgress = new FtpProgress();
             FtpSettings settings = new FtpSettings();
             settings.Host = client.ftp_url;
             settings.Username = client.ftp_nick;
@@ -644,12 +644,12 @@ namespace _24uploader
             settings.doc = doc;
             settings.LVIdoc = doc.reference;
             settings.Passive = true;
-            frm.ProgressChanged += new ProgressChangedEventHandler(ftpProgress1_ProgressChanged);
-            frm.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ftpProgress1_RunWorkerCompleted);
+            ftpProgress.ProgressChanged += new ProgressChangedEventHandler(ftpProgress1_ProgressChanged);
+            ftpProgress.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ftpProgress1_RunWorkerCompleted);
 
             try
             {
-                frm.RunWorkerAsync(settings);
+                ftpProgress.RunWorkerAsync(settings);
             }
             catch (Exception ex)
             {
@@ -746,7 +746,7 @@ namespace _24uploader
             }
         }
 
-        private void secondStepRemoters (bool visible){
+        private void setSecondStepVisible (bool visible){
 	    bUpload.Visible = visible;
 	    lStep2.Visible = visible;
 	    bOrder.Visible = visible;
